@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract][ComVisible(false)]
+    public class GetTokenResponse : BaseResponse
+    {
+        [DataMember]
+        public TokenDTO TokenDTO { get; set; }
+    }
+}

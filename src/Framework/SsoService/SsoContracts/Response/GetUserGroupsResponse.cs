@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract][ComVisible(false)]
+    public class GetUserGroupsResponse : BaseResponse
+    {
+        [DataMember] public UserGroupDTO[] UserGroups { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract][ComVisible(false)]
+   public class ListDatabasesResponse : BaseResponse
+   {
+        [DataMember]
+        public string[] Databases;
+   }
+}
