@@ -84,4 +84,17 @@ namespace Dorlevel.Infrastructure.Contracts.Request
             set => m_CustomerCode = value;
         }
     }
+
+    /// <summary>
+    /// Sealed, unlike most requests here, so no type can extend it.
+    /// </summary>
+    [DataContract(Name = "getLicenseRequest", Namespace = NamespaceConstant.Core)]
+    public sealed class LicenseRequest : AuthenticatedRequest
+    {
+        [DataMember(Name = "orderNo")]
+        public string OrderNo { get; set; }
+
+        [DataMember(Name = "install")]
+        public InstallInfo Install { get; set; }
+    }
 }

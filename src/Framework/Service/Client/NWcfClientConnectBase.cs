@@ -1,0 +1,142 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.ServiceModel;
+using System.Threading.Tasks;
+using Dorlevel.Framework.Utils.Extensions;
+
+namespace Dorlevel.Framework.Service.Client
+{
+    /// <summary>
+    /// One client a process: Instance() hands out a TClient that keeps its channel open between calls.
+    /// The Msg_* texts go to Trace only; a console's caller reads its standard output.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public abstract class NWcfClientConnectBase<TInterface, TClient>
+        where TInterface : class
+        where TClient : NWcfClientConnectBase<TInterface, TClient>, new()
+    {
+        private static readonly Lazy<TClient> _instance = new Lazy<TClient>(() => new TClient());
+        private readonly object _sync = new object();
+        private TInterface _proxy;
+
+        public static TClient Instance()
+        {
+            return _instance.Value;
+        }
+
+        /// <summary>
+        /// The appSettings key that holds the service address.
+        /// </summary>
+        protected abstract string GetClientConnAddrKey();
+
+        protected abstract string Msg_EndPointNotFoundException();
+
+        protected abstract string Msg_ServiceClosing();
+
+        protected abstract string Msg_ServiceClosed();
+
+        protected abstract string Msg_ServiceFaulted();
+
+        protected virtual string GetEndPointAddress()
+        {
+            var addr = ConfigurationManager.AppSettings[GetClientConnAddrKey()];
+            if (addr.NotAssigned()) throw new EndpointNotFoundException(Msg_EndPointNotFoundException());
+            return addr;
+        }
+
+        protected virtual SecurityMode WcfSecurityMode()
+        {
+            return SecurityMode.None;
+        }
+
+        protected virtual TInterface CreateChannel(string addr, TimeSpan? operationTimeout)
+        {
+            var proxy = new ChannelFactory<TInterface>(new NetTcpBinding(WcfSecurityMode()), new EndpointAddress(addr)).CreateChannel();
+            if (operationTimeout.Assigned()) ((IContextChannel)proxy).OperationTimeout = operationTimeout.Value;
+            return proxy;
+        }
+
+        private TInterface GetProxy()
+        {
+            lock (_sync)
+            {
+                return _proxy ?? (_proxy = CreateChannel(GetEndPointAddress(), null));
+            }
+        }
+
+        /// <summary>
+        /// Runs the action on the service. Any failure, finding the address included, goes to errorAction.
+        /// With disconnect the channel is closed after the call.
+        /// </summary>
+        public void Call(Action<TInterface> action, Action<Exception> errorAction, bool disconnect = true)
+        {
+            try
+            {
+                action(GetProxy());
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError("{0} {1}", Msg_ServiceFaulted(), ex.Message);
+                Abort();
+                errorAction(ex);
+            }
+            finally
+            {
+                if (disconnect) Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// Call on a worker thread; finallyAction runs after it, whatever happened.
+        /// </summary>
+        public void AsyncCall(Action<TInterface> action, Action<Exception> errorAction, Action finallyAction, bool disconnect)
+        {
+            Task.Run(() =>
+            {
+                try
+                {
+                    Call(action, errorAction, disconnect);
+                }
+                finally
+                {
+                    if (finallyAction != null) finallyAction();
+                }
+            });
+        }
+
+        public void Disconnect()
+        {
+            TInterface proxy;
+            lock (_sync)
+            {
+                proxy = _proxy;
+                _proxy = null;
+            }
+            var channel = proxy as ICommunicationObject;
+            if (channel == null) return;
+            Trace.TraceInformation(Msg_ServiceClosing());
+            try
+            {
+                channel.Close();
+            }
+            catch (Exception)
+            {
+                channel.Abort();
+            }
+            Trace.TraceInformation(Msg_ServiceClosed());
+        }
+
+        private void Abort()
+        {
+            TInterface proxy;
+            lock (_sync)
+            {
+                proxy = _proxy;
+                _proxy = null;
+            }
+            var channel = proxy as ICommunicationObject;
+            if (channel != null) channel.Abort();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using System.Runtime.InteropServices;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.DTO
+{
+    [DataContract]
+    [ComVisible(false)]
+    public class UserGroupDTO
+    {
+    }
+}
