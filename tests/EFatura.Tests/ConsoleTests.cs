@@ -29,6 +29,14 @@ namespace EFatura.Tests
 
         public static string Console(params string[] args)
         {
+            return ConsoleWithRegistry(null, args);
+        }
+
+        /// <summary>
+        /// With a registryPath, the program reads Mono's machine registry from that folder.
+        /// </summary>
+        public static string ConsoleWithRegistry(string registryPath, params string[] args)
+        {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EFaturaConsole.exe");
             var info = new ProcessStartInfo("mono", string.Join(" ", new[] { exe }.Concat(args).Select(a => "\"" + a + "\"")))
             {
@@ -36,6 +44,7 @@ namespace EFatura.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             };
+            if (registryPath != null) info.EnvironmentVariables["MONO_REGISTRY_PATH"] = registryPath;
             using (var process = Process.Start(info))
             {
                 var output = process.StandardOutput.ReadToEnd();

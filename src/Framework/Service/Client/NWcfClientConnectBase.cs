@@ -57,33 +57,31 @@ namespace Dorlevel.Framework.Service.Client
             return proxy;
         }
 
-        private TInterface GetProxy()
-        {
-            lock (_sync)
-            {
-                return _proxy ?? (_proxy = CreateChannel(GetEndPointAddress(), null));
-            }
-        }
-
         /// <summary>
         /// Runs the action on the service. Any failure, finding the address included, goes to errorAction.
-        /// With disconnect the channel is closed after the call.
+        /// With disconnect the channel is closed after the call; else it is kept for the next call.
+        /// A channel serves one call at a time, so Disconnect never closes one that is in use.
         /// </summary>
         public void Call(Action<TInterface> action, Action<Exception> errorAction, bool disconnect = true)
         {
+            TInterface proxy = null;
             try
             {
-                action(GetProxy());
+                proxy = TakeProxy();
+                action(proxy);
             }
             catch (Exception ex)
             {
                 Trace.TraceError("{0} {1}", Msg_ServiceFaulted(), ex.Message);
-                Abort();
+                var channel = proxy as ICommunicationObject;
+                if (channel != null) channel.Abort();
+                proxy = null;
                 errorAction(ex);
             }
             finally
             {
-                if (disconnect) Disconnect();
+                if (disconnect) Close(proxy);
+                else Keep(proxy);
             }
         }
 
@@ -105,6 +103,9 @@ namespace Dorlevel.Framework.Service.Client
             });
         }
 
+        /// <summary>
+        /// Closes the channel kept from an earlier call.
+        /// </summary>
         public void Disconnect()
         {
             TInterface proxy;
@@ -113,6 +114,36 @@ namespace Dorlevel.Framework.Service.Client
                 proxy = _proxy;
                 _proxy = null;
             }
+            Close(proxy);
+        }
+
+        private TInterface TakeProxy()
+        {
+            lock (_sync)
+            {
+                var proxy = _proxy;
+                _proxy = null;
+                if (proxy != null) return proxy;
+            }
+            return CreateChannel(GetEndPointAddress(), null);
+        }
+
+        private void Keep(TInterface proxy)
+        {
+            if (proxy == null) return;
+            lock (_sync)
+            {
+                if (_proxy == null)
+                {
+                    _proxy = proxy;
+                    return;
+                }
+            }
+            Close(proxy);
+        }
+
+        private void Close(TInterface proxy)
+        {
             var channel = proxy as ICommunicationObject;
             if (channel == null) return;
             Trace.TraceInformation(Msg_ServiceClosing());
@@ -125,18 +156,6 @@ namespace Dorlevel.Framework.Service.Client
                 channel.Abort();
             }
             Trace.TraceInformation(Msg_ServiceClosed());
-        }
-
-        private void Abort()
-        {
-            TInterface proxy;
-            lock (_sync)
-            {
-                proxy = _proxy;
-                _proxy = null;
-            }
-            var channel = proxy as ICommunicationObject;
-            if (channel != null) channel.Abort();
         }
     }
 }
