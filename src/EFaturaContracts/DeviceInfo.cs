@@ -47,15 +47,27 @@ namespace EFaturaContracts
             Slots = new List<NSlot> { GetSlot(info.LibraryPath, info.Password, info.SlotId, (slot, session) => slot.FindSignatureObjects(session, info)) };
         }
 
+        /// <summary>
+        /// Stored handles are used after the slot's objects are searched as GetDeviceInfo lists them:
+        /// some libraries (SoftHSM among them) hand out object handles only as objects are found, in
+        /// the order they are found.
+        /// </summary>
         public static byte[] SignDataBytes(byte[] data, NSignatureSettings settings)
         {
-            return SignDataBytes(data, settings.LibraryPath, settings.Password, settings.SlotId, settings.PrivateKeyHandle);
+            byte[] signature = null;
+            using (var pkcs11 = new NPkcs11(settings.LibraryPath))
+            using (var mechanism = new Mechanism(CKM.CKM_SHA256_RSA_PKCS))
+                InSession(pkcs11, settings.SlotId, settings.Password, true, session =>
+                {
+                    new NSlot().FindSignatureObjects(session);
+                    signature = session.Sign(mechanism, new ObjectHandle((uint)settings.PrivateKeyHandle), data);
+                });
+            return signature;
         }
 
         public static byte[] SignDataBytes(byte[] data, string registryKey)
         {
-            var info = ReadRegistry(registryKey);
-            return SignDataBytes(data, info.LibraryPath, info.Password, info.SlotId, info.PrivateKeyHandle);
+            return SignDataBytes(data, ReadRegistry(registryKey));
         }
 
         /// <summary>
@@ -64,24 +76,6 @@ namespace EFaturaContracts
         public static NSlot GetSlotInfo(string libraryPath, string password, int slotId)
         {
             return GetSlot(libraryPath, password, slotId, (slot, session) => { });
-        }
-
-        /// <summary>
-        /// Stored handles are used after the slot's objects are searched as GetDeviceInfo lists them:
-        /// some libraries (SoftHSM among them) hand out object handles only as objects are found, in
-        /// the order they are found.
-        /// </summary>
-        private static byte[] SignDataBytes(byte[] data, string libraryPath, string password, int slotId, int privateKeyHandle)
-        {
-            byte[] signature = null;
-            using (var pkcs11 = new NPkcs11(libraryPath))
-            using (var mechanism = new Mechanism(CKM.CKM_SHA256_RSA_PKCS))
-                InSession(pkcs11, slotId, password, true, session =>
-                {
-                    new NSlot().FindSignatureObjects(session);
-                    signature = session.Sign(mechanism, new ObjectHandle((uint)privateKeyHandle), data);
-                });
-            return signature;
         }
 
         /// <summary>

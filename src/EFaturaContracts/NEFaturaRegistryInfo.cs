@@ -3,17 +3,12 @@ using System;
 namespace EFaturaContracts
 {
     /// <summary>
-    /// Imza ayarları, bir registry anahtarından okunan
+    /// Imza ayarları, bir registry anahtarından okunan (values LibraryPath, Password, SlotId,
+    /// CertificateHandle, PrivateKeyHandle, PublicKeyHandle)
     /// </summary>
     [Serializable]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class NEFaturaRegistryInfo
+    public class NEFaturaRegistryInfo : NSignatureSettings
     {
-        public string LibraryPath { get; set; }
-        public string Password { get; set; }
-        public int SlotId { get; set; }
-        public int CertificateHandle { get; set; }
-        public int PrivateKeyHandle { get; set; }
-        public int PublicKeyHandle { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 //   mono SsoService.exe <port> <settings file>
 // Hosts ISsoServiceImpl at net.tcp://127.0.0.1:<port>/SsoService and, as the real service's
 // installer does, registers that address under HKLM\Software\Dorlevel\8.0, value Sso. It runs
-// until it is stopped.
+// until it is stopped. Its one line of output, on standard error, tells that it listens.
 using System;
 using System.ServiceModel;
 using System.Threading;
@@ -24,7 +24,7 @@ namespace SsoService
             using (var key = localMachine32.CreateSubKey(@"Software\Dorlevel\8.0"))
                 key.SetValue("Sso", address);
 
-            Console.WriteLine("SSO stand-in listening at net.tcp://" + address);
+            Console.Error.WriteLine("SSO stand-in listening at net.tcp://" + address);
             Thread.Sleep(Timeout.Infinite);
         }
     }

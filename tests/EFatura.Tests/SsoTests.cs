@@ -35,10 +35,10 @@ namespace EFatura.Tests
   <App Id=""7"">{{""Title"":""Çağrı Merkezi"",""Count"":3}}</App>
 </SsoServiceSettings>", Encoding.UTF8);
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SsoService.exe");
-            var info = new ProcessStartInfo("mono", $"\"{exe}\" {port} \"{settings}\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            var info = new ProcessStartInfo("mono", $"\"{exe}\" {port} \"{settings}\"") { UseShellExecute = false, RedirectStandardError = true };
             info.EnvironmentVariables["MONO_REGISTRY_PATH"] = RegistryPath;
             _process = Process.Start(info);
-            Assert.StartsWith("SSO stand-in listening", _process.StandardOutput.ReadLine());
+            Assert.StartsWith("SSO stand-in listening", _process.StandardError.ReadLine());
         }
 
         public void Dispose()
