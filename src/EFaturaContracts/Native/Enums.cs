@@ -5,7 +5,6 @@ namespace EFaturaContracts.Native
     /// </summary>
     public enum CKR : uint
     {
-        CKR_OK = 0x00000000,
         CKR_FUNCTION_FAILED = 0x00000006,
         CKR_DEVICE_ERROR = 0x00000030,
         CKR_DEVICE_REMOVED = 0x00000032,
