@@ -17,7 +17,7 @@
         <xsl:for-each select="n1:Invoice/cac:InvoiceLine">
           <p><xsl:value-of select="cac:Item/cbc:Name"/>: <xsl:value-of select="substring-before(./cbc:InvoicedQuantity,'.')"/> adet</p>
         </xsl:for-each>
-        <p>Toplam: <xsl:value-of select="n1:Invoice/cac:LegalMonetaryTotal/cbc:PayableAmount"/></p>
+        <p>Toplam: <xsl:value-of select="n1:Invoice/cac:LegalMonetaryTotal/cbc:PayableAmount"/><xsl:text> </xsl:text><xsl:value-of select="n1:Invoice/cac:LegalMonetaryTotal/cbc:PayableAmount/@currencyID"/></p>
       </body>
     </html>
   </xsl:template>

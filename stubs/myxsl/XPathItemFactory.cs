@@ -10,12 +10,15 @@ namespace myxsl.net.common
     {
         public IXPathNavigable CreateNodeReadOnly(XmlReader reader)
         {
-            return new XPathDocument(reader);
+            return new XPathDocument(reader, XmlSpace.Preserve);
         }
 
         public IXPathNavigable CreateNodeReadOnly(TextReader reader)
         {
-            return new XPathDocument(reader);
+            using (XmlReader xml = new XmlTextReader(reader))
+            {
+                return new XPathDocument(xml, XmlSpace.Preserve);
+            }
         }
     }
 }

@@ -142,7 +142,7 @@ namespace EFatura.Tests
         {
             var output = Path.GetTempFileName();
             Assert.Equal("1", Console("renderxslt", Invoice, Stylesheet, output));
-            Assert.Contains("Toplam: 300.00", File.ReadAllText(output));
+            Assert.Contains("Toplam: 300.00 TRY", File.ReadAllText(output));
 
             Assert.Equal("0", Console("renderxslt", Invoice, Invoice, output));
             File.Delete(output);
@@ -179,7 +179,7 @@ namespace EFatura.Tests
             var document = new XmlDocument();
             document.Load(Invoice);
             var rendered = XmlProvider.Render(document, Stylesheet);
-            Assert.Equal("Toplam: 300.00", rendered.SelectNodes("//p").Cast<XmlNode>().Last().InnerText);
+            Assert.Equal("Toplam: 300.00 TRY", rendered.SelectNodes("//p").Cast<XmlNode>().Last().InnerText);
         }
     }
 }
