@@ -96,7 +96,11 @@ class Program
                     break;
                 case "getslotInfo":
                     var slotId = 0;
-                    int.TryParse(args[3], out slotId);
+                    if (!int.TryParse(args[3], out slotId))
+                    {
+                        Console.WriteLine("Wrong type of arguments");
+                        break;
+                    }
                     DeviceProvider.GetSlotInfo(args[1], args[2], slotId);
                     break;
                 case "getlibraryinfo":

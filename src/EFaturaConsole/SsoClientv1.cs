@@ -71,21 +71,21 @@ public class SsoClientv1 : NWcfClientConnectBase<ISsoServiceImpl, SsoClientv1>
     protected override string GetEndPointAddress()
     {
         // Registry üzerinden wcf endpoint tanimi okunacak (type tcp)
-        var value = Registry.CurrentUser.OpenSubKey(
-            "HKEY_CURRENT_USER\\Software\\Classes\\VirtualStore\\MACHINE\\SOFTWARE\\Wow6432Node\\Dorlevel", true);
-        if (value != null) Registry.CurrentUser.DeleteSubKey(@"HKEY_CURRENT_USER\Software\Classes\VirtualStore\MACHINE\SOFTWARE\Wow6432Node\Dorlevel");
+        using var value = Registry.CurrentUser.OpenSubKey(
+            "Software\\Classes\\VirtualStore\\MACHINE\\SOFTWARE\\Wow6432Node\\Dorlevel", true);
+        if (value != null) Registry.CurrentUser.DeleteSubKeyTree(@"Software\Classes\VirtualStore\MACHINE\SOFTWARE\Wow6432Node\Dorlevel");
         object addr = null;
 
-        var localMachine32 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+        using var localMachine32 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
 
         // 8.0 sso yeri bakilir
-        var dorlevel8key = localMachine32.OpenSubKey(@"Software\Dorlevel\8.0");
+        using var dorlevel8key = localMachine32.OpenSubKey(@"Software\Dorlevel\8.0");
         if (dorlevel8key != null)
             addr = dorlevel8key.GetValue("Sso");
         else
         // 7.0 sso yerine bakilir
         {
-            var dorlevel7key = localMachine32.OpenSubKey(@"Software\Dorlevel\7.0");
+            using var dorlevel7key = localMachine32.OpenSubKey(@"Software\Dorlevel\7.0");
             if (dorlevel7key != null) addr = dorlevel7key.GetValue("Sso");
         }
 
@@ -216,11 +216,6 @@ public class SsoClientv1 : NWcfClientConnectBase<ISsoServiceImpl, SsoClientv1>
                     ResultMessage = string.Format(Properties.Resources.ProblemOnConnectingSso, error.Message)
                 };
             }
-            response = new BaseResponse
-            {
-                ResultCode = ResultCodes.Error,
-                ResultMessage = error.Message
-            };
         });
         return response;
     }

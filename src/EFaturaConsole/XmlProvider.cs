@@ -24,6 +24,7 @@ namespace EFaturaConsole
     {
         public static void RenderMeOld(string xmlPath, string xsltPath)
         {
+            string path3 = null;
             try
             {
                 string xsl = File.ReadAllText(xsltPath, Encoding.UTF8);
@@ -142,7 +143,7 @@ namespace EFaturaConsole
                 // The repaired stylesheet is written to a temp file and used as the base URI.
                 // Relative includes and imports therefore resolve against the temp folder, not the
                 // folder of the original stylesheet.
-                string path3 = GetTempFileName();
+                path3 = GetTempFileName();
                 File.WriteAllText(path3, xsl, Encoding.UTF8);
 
                 XsltCompileOptions compileOptions = new XsltCompileOptions
@@ -176,7 +177,11 @@ namespace EFaturaConsole
 
                 transform.Load(xslt, processor.Settings, compileOptions.XmlResolver);
 
-                IXPathNavigable xml = processor.ItemFactory.CreateNodeReadOnly(new StreamReader(xmlPath));
+                IXPathNavigable xml;
+                using (StreamReader sr = new StreamReader(xmlPath))
+                {
+                    xml = processor.ItemFactory.CreateNodeReadOnly(sr);
+                }
                 string temp = GetTempFileName();
                 using (StreamWriter writer =
                     new StreamWriter(new FileStream(temp, FileMode.Create),
@@ -185,6 +190,7 @@ namespace EFaturaConsole
                     transform.Transform(xml, new XsltArgumentList(), writer);
                 }
                 string finalHtml = File.ReadAllText(temp, Encoding.UTF8);
+                File.Delete(temp);
 
                 // Only the declared charset in the markup changes. The text is still encoded as
                 // UTF-8 bytes before base64.
@@ -203,6 +209,10 @@ namespace EFaturaConsole
                 // Any failure above switches to the built-in stylesheet. That path has no catch of
                 // its own, so its exceptions reach the caller.
                 RenderWithGeneralXslt(xmlPath);
+            }
+            finally
+            {
+                if (path3 != null) File.Delete(path3);
             }
         }
 
@@ -303,7 +313,11 @@ namespace EFaturaConsole
 
             transform.Load(xslt, processor.Settings, compileOptions.XmlResolver);
 
-            IXPathNavigable xml = processor.ItemFactory.CreateNodeReadOnly(new StreamReader(xmlPath));
+            IXPathNavigable xml;
+            using (StreamReader sr = new StreamReader(xmlPath))
+            {
+                xml = processor.ItemFactory.CreateNodeReadOnly(sr);
+            }
             string temp = GetTempFileName();
             using (StreamWriter writer =
                 new StreamWriter(new FileStream(temp, FileMode.Create),
@@ -312,6 +326,8 @@ namespace EFaturaConsole
                 transform.Transform(xml, new XsltArgumentList(), writer);
             }
             string finalHtml = File.ReadAllText(temp, Encoding.UTF8);
+            File.Delete(path3);
+            File.Delete(temp);
 
             finalHtml = Regex.Replace(
                         finalHtml,
@@ -347,7 +363,7 @@ namespace EFaturaConsole
 
                 xslEdge = Regex.Replace(
                   xslEdge,
-                  "childtagid=\"([^<]*)\"",
+                  "childtagid=\"([^\"]*)\"",
                    string.Empty, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
                 xslEdge = Regex.Replace(
@@ -365,11 +381,12 @@ namespace EFaturaConsole
                 }
 
             }
-            string path2 = GetTempFileName();
-
             XmlDocument doc = new XmlDocument();
             // The source is read with no resolver, so external references in it are not fetched.
-            doc.Load(new XmlTextReader(new StreamReader(xmlPath, Encoding.UTF8)) { XmlResolver = null });
+            using (XmlTextReader xmlReader = new XmlTextReader(new StreamReader(xmlPath, Encoding.UTF8)) { XmlResolver = null })
+            {
+                doc.Load(xmlReader);
+            }
             using (XmlNodeReader reader = new XmlNodeReader(doc))
             {
 
@@ -388,20 +405,29 @@ namespace EFaturaConsole
                     {
                         transform.Load(xreader, XsltSettings.Default, null);
                     }
+                    File.Delete(s);
 
-                    // A failure while writing into xOut leaves it partial. The transform is rerun
-                    // from the source file into a plain file writer that does not build an
-                    // XDocument, and the method returns early.
+                    // The transform writes text through an XmlTextWriter, which keeps
+                    // disable-output-escaping output as markup and escapes all other text, and that
+                    // output is parsed into xOut. If it is not a well-formed document, the
+                    // transform is rerun from the source file into a plain file writer that does
+                    // not build an XDocument, and the method returns early.
                     try
                     {
                         using (XmlReader xmlReader = x.CreateReader())
+                        using (StringWriter html = new StringWriter())
                         {
-                            transform.Transform(xmlReader, writer);
+                            using (XmlTextWriter htmlWriter = new XmlTextWriter(html))
+                            {
+                                transform.Transform(xmlReader, htmlWriter);
+                            }
+                            XDocument.Parse(html.ToString()).WriteTo(writer);
                         }
 
                     }
-                    catch (InvalidOperationException)
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is XmlException)
                     {
+                        string path2 = GetTempFileName();
                         using (XmlReader xmlReader = new XmlTextReader(new StreamReader(xmlPath, Encoding.UTF8)) { XmlResolver = null })
                         using (XmlWriter xmlWriter = new XmlTextWriter(path2, Encoding.UTF8))
                         {
@@ -409,11 +435,7 @@ namespace EFaturaConsole
                         }
 
                         var sb = new StringBuilder(File.ReadAllText(path2, Encoding.UTF8));
-                        // Text passed through an XmlWriter has its markup escaped. These
-                        // replacements turn it back into tags, including any literal "<" or ">" in
-                        // the content.
-                        sb.Replace("&lt;", "<")
-                          .Replace("&gt;", ">");
+                        File.Delete(path2);
                         Console.WriteLine(Convert.ToBase64String(Encoding.UTF8.GetBytes(sb.ToString())));
                         return;
                     }
@@ -424,8 +446,6 @@ namespace EFaturaConsole
                     XmlDocument xOut2 = new XmlDocument();
                     xOut2.Load(reader2);
                     var sb = new StringBuilder(xOut2.OuterXml);
-                    sb.Replace("&lt;", "<")
-                      .Replace("&gt;", ">");
                     Console.WriteLine(Convert.ToBase64String(Encoding.UTF8.GetBytes(sb.ToString())));
                 }
 
@@ -467,7 +487,11 @@ namespace EFaturaConsole
 
                 transform.Load(xslt, processor.Settings, compileOptions.XmlResolver);
 
-                IXPathNavigable xml = processor.ItemFactory.CreateNodeReadOnly(new StreamReader(xmlPath));
+                IXPathNavigable xml;
+                using (StreamReader sr = new StreamReader(xmlPath))
+                {
+                    xml = processor.ItemFactory.CreateNodeReadOnly(sr);
+                }
                 using (StreamWriter writer =
                     new StreamWriter(new FileStream(savePath, FileMode.Create),
                                      Encoding.UTF8))
@@ -538,7 +562,7 @@ namespace EFaturaConsole
                 // Create image from a Web page.
                 WebsiteToImage wi =
                     new WebsiteToImage(html, Path.Combine(temp, "temp.png"));
-                wi.Generate();
+                wi.Generate()?.Dispose();
                 Process.Start(Path.Combine(temp, "temp.png"));
             }
             catch
@@ -660,11 +684,13 @@ namespace EFaturaConsole
                 if (FC == null)
                 {
                     RegistryKey M = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main", true);
-                    M.CreateSubKey("FeatureControl");
+                    M.CreateSubKey("FeatureControl").Close();
+                    M.Close();
                     FC = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true);
                 }
 
                 IE = FC.CreateSubKey("FEATURE_BROWSER_EMULATION");
+                FC.Close();
             }
 
             // A missing value is read as the default 0. Both a missing value and an explicit 0 are
@@ -697,11 +723,13 @@ namespace EFaturaConsole
                 if (FC == null)
                 {
                     RegistryKey M = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main", true);
-                    M.CreateSubKey("FeatureControl");
+                    M.CreateSubKey("FeatureControl").Close();
+                    M.Close();
                     FC = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true);
                 }
 
                 IE = FC.CreateSubKey("FEATURE_BROWSER_EMULATION");
+                FC.Close();
             }
 
             if (IE.GetValue("EFaturaConsole.exe", 0).ToInt() == 0)

@@ -160,21 +160,38 @@ namespace EFatura.Tests
             Assert.Equal("Wrong type of arguments", result.ResultMessage);
         }
 
-        [Fact]
-        public void XmlProviderRendersInProcess()
+        private static string RenderInProcess(string invoice, string stylesheet)
         {
             var writer = new StringWriter();
             var original = System.Console.Out;
             System.Console.SetOut(writer);
             try
             {
-                XmlProvider.Render(Invoice, Stylesheet);
+                XmlProvider.Render(invoice, stylesheet);
             }
             finally
             {
                 System.Console.SetOut(original);
             }
-            Assert.Contains("Sayın Çağlar Gıda Ltd. Şti.", DecodeText(writer.ToString().Trim()));
+            return DecodeText(writer.ToString().Trim());
+        }
+
+        [Fact]
+        public void XmlProviderRendersInProcess()
+        {
+            Assert.Contains("Sayın Çağlar Gıda Ltd. Şti.", RenderInProcess(Invoice, Stylesheet));
+
+            // Escaped invoice text stays escaped, the stylesheet's own disable-output-escaping
+            // text stays markup, and removing childtagid keeps the attributes after it.
+            var invoice = Path.GetTempFileName();
+            var stylesheet = Path.GetTempFileName();
+            File.WriteAllText(invoice, File.ReadAllText(Invoice).Replace("Çağlar Gıda", "Çağlar &lt;Gıda&gt;"));
+            File.WriteAllText(stylesheet, File.ReadAllText(Stylesheet).Replace("<h2>", "<h2 childtagid=\"satici\" class=\"baslik\"><xsl:text disable-output-escaping=\"yes\">&lt;b&gt;Satıcı&lt;/b&gt; </xsl:text>"));
+            var html = RenderInProcess(invoice, stylesheet);
+            Assert.Contains("<p>Sayın Çağlar &lt;Gıda&gt; Ltd. Şti.</p>", html);
+            Assert.Contains("<h2 class=\"baslik\"><b>Satıcı</b> Örnek", html);
+            File.Delete(invoice);
+            File.Delete(stylesheet);
 
             var document = new XmlDocument();
             document.Load(Invoice);

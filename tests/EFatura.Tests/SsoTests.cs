@@ -104,7 +104,7 @@ namespace EFatura.Tests
             Assert.Equal("0", Text(ConsoleTests.ConsoleWithRegistry(empty, "hasModule", "5")));
             var result = ConsoleTests.Decode<BaseResult>(ConsoleTests.ConsoleWithRegistry(empty, "checkModuleDetail", "5", "1234567890"));
             Assert.Equal(ResultCodes.Error, result.ResultCode);
-            Assert.Equal("Sso servis parametresi bulunamadı", result.ResultMessage);
+            Assert.Equal("Sso sunucusuna bağlanmada bir sorunla karşılaşıldı. Sso sunucusuna bağlanılamadı. Sso servis parametresi bulunamadı", result.ResultMessage);
         }
 
         [Fact]
