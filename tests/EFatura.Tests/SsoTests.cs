@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
-using System.Threading;
 using Dorlevel.Framework.Settings;
 using Dorlevel.Framework.SsoService.SsoContracts.Response;
 using Dorlevel.Framework.SsoService.SsoContracts.Settings;
@@ -65,6 +64,7 @@ namespace EFatura.Tests
         public int Count { get; set; }
     }
 
+    [Collection("sso")]
     public class SsoTests : IClassFixture<SsoFixture>
     {
         private readonly SsoStandIn _service;
@@ -111,10 +111,9 @@ namespace EFatura.Tests
         public void SettingsProxyFillsTheSettingsFromTheService()
         {
             GetAppSettingsResponse called = null;
-            var done = new ManualResetEventSlim();
-            SettingsClient.Instance().GetAppSettingsAsync(7, null, string.Empty, response => { called = response; done.Set(); });
-            Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
-            Assert.Contains("Çağrı Merkezi", called.AppSettingsDTO.Settings);
+            var returned = SettingsClient.Instance().GetAppSettingsAsync(7, null, string.Empty, response => called = response);
+            Assert.Same(called, returned);
+            Assert.Contains("Çağrı Merkezi", returned.AppSettingsDTO.Settings);
 
             Assert.Equal(SsoResultCodes.Success, SettingsProxy<SampleSettings>.GetAppSettings(7, null, string.Empty).ResultCode);
             var unknown = SettingsProxy<SampleSettings>.GetAppSettings(8, null, string.Empty);
@@ -127,6 +126,22 @@ namespace EFatura.Tests
             Assert.Equal("Çağrı Merkezi", SettingsProxy<SampleSettings>.Settings.Title);
             Assert.Equal(3, SettingsProxy<SampleSettings>.Settings.Count);
             Assert.Equal("http://127.0.0.1/sso", SettingsProxy<SampleSettings>.GlobalSettings.SsoLoginAddress);
+        }
+    }
+
+    /// <summary>
+    /// In the SSO tests' collection, so no stand-in listens on the port that App.config names.
+    /// </summary>
+    [Collection("sso")]
+    public class SsoUnreachableTests
+    {
+        [Fact]
+        public void GetAppSettingsAsyncAnswersAFailedCall()
+        {
+            GetAppSettingsResponse called = null;
+            var returned = SettingsClient.Instance().GetAppSettingsAsync(7, null, string.Empty, response => called = response);
+            Assert.Equal(SsoResultCodes.Error, returned.ResultCode);
+            Assert.Same(returned, called);
         }
     }
 }

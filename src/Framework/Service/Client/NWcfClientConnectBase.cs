@@ -86,11 +86,12 @@ namespace Dorlevel.Framework.Service.Client
         }
 
         /// <summary>
-        /// Call on a worker thread; finallyAction runs after it, whatever happened.
+        /// Call on a worker thread; finallyAction runs after it, whatever happened. The task ends
+        /// after finallyAction.
         /// </summary>
-        public void AsyncCall(Action<TInterface> action, Action<Exception> errorAction, Action finallyAction, bool disconnect)
+        public Task AsyncCall(Action<TInterface> action, Action<Exception> errorAction, Action finallyAction, bool disconnect)
         {
-            Task.Run(() =>
+            return Task.Run(() =>
             {
                 try
                 {

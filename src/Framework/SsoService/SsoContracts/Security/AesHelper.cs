@@ -36,6 +36,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
         {
             if (string.IsNullOrEmpty(text)) return null;
 
+            // The one decryptor keeps state while it reads, so callers take turns with it.
+            lock (_transform)
             using (var stream = new MemoryStream(Convert.FromBase64String(text)))
             using (var stream2 = new CryptoStream(stream, _transform, CryptoStreamMode.Read))
             using (var reader = new StreamReader(stream2, Encoding.Unicode))

@@ -53,8 +53,10 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
         }
 
         /// <summary>
-        /// The callback may be null. It runs only after proxy.GetAppSettings has returned, and
-        /// Disconnect is handed to AsyncCall as the final action.
+        /// The callback may be null. It runs after proxy.GetAppSettings has returned, or with an
+        /// error response (ResultCodes.Error and the exception message) when the call fails, and
+        /// Disconnect is handed to AsyncCall as the final action. The method waits for the call
+        /// and returns the response that the callback got.
         /// </summary>
         public GetAppSettingsResponse GetAppSettingsAsync(int appId, int? subAppId, string key, Action<GetAppSettingsResponse> callback)
         {
@@ -70,7 +72,13 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
                 if (callback != null) callback(response);
             }, (error) =>
             {
-            }, () => Disconnect(), false);
+                response = new GetAppSettingsResponse
+                {
+                    ResultCode = ResultCodes.Error,
+                    ResultMessage = error.Message
+                };
+                if (callback != null) callback(response);
+            }, () => Disconnect(), false).Wait();
             return response;
         }
 

@@ -3,6 +3,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
     using System;
     using Dorlevel.Framework.Service.Client;
     using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+    using Dorlevel.Framework.SsoService.SsoContracts.Enums;
     using Dorlevel.Framework.SsoService.SsoContracts.Response;
     using System.Runtime.InteropServices;
     using Dorlevel.Framework.Settings;
@@ -22,6 +23,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
         private static T _settings;
         private static GlobalSettingsDTO _globalSettings;
         private static bool _isConfigured;
+        private static readonly object _updateLock = new object();
 
         public static T Settings
         {
@@ -97,9 +99,12 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
             SettingsClient.Instance().GetAppSettingsAsync(_appId, _subAppId, string.Empty, RefreshAppSettingsCompleted);
         }
 
+        /// <summary>
+        /// A failed refresh keeps the settings from the last one that succeeded.
+        /// </summary>
         private static void RefreshAppSettingsCompleted(GetAppSettingsResponse response)
         {
-            UpdateAppSettings(response);
+            if (response.ResultCode == ResultCodes.Success) UpdateAppSettings(response);
 
         }
 
@@ -115,11 +120,11 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
         /// </summary>
         private static void UpdateAppSettings(GetAppSettingsResponse response)
         {
-            lock (GlobalSettings) { GlobalSettings = response.GlobalSettings; }
+            lock (_updateLock) { GlobalSettings = response.GlobalSettings; }
             var serializer = new NJsonSettingSerializer(typeof(T));
             serializer.JsonData = response.AppSettingsDTO.Settings;
             var obj = serializer.Deserialize();
-            lock (Settings) { Settings = (T)obj; }
+            lock (_updateLock) { Settings = (T)obj; }
         }
     }
 }
