@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Xml.Serialization;
 using Dorlevel.Framework.SsoService.SsoContracts.Request;
 using SsoResponse = Dorlevel.Framework.SsoService.SsoContracts.Response;
 using Dorlevel.Framework.SsoService.SsoContracts.Security;
@@ -43,6 +44,12 @@ namespace EFatura.Tests
             Assert.Contains("<getLicenseRequest", xml);
             Assert.Contains("xmlns=\"" + NamespaceConstant.Core + "\"", xml);
             Assert.Equal("ayşe", Read<LicenseRequest>(xml).Install.UserName);
+
+            var installRequest = new GetInstallTraRequest { CustomerCode = "C1", PackageId = 2 };
+            Assert.Contains("<getInstallTraReq", Write(installRequest));
+            var xmlText = new StringWriter();
+            new XmlSerializer(typeof(GetInstallTraRequest)).Serialize(xmlText, installRequest);
+            Assert.Contains("<getInstallTraReq", xmlText.ToString());
 
             Assert.Equal(5, Read<AcknowledgementResponse>(Write(new AcknowledgementResponse { ResultCode = 5 })).ResultCode);
             Assert.Equal("1.2", Read<GetVersionResponse>(Write(new GetVersionResponse { Version = "1.2" })).Version);

@@ -6,8 +6,8 @@ namespace Dorlevel.Infrastructure.Contracts.Request
     /// <summary>
     /// Changing this root name or namespace changes the message on the wire for both serializers.
     /// </summary>
-    [XmlRoot("getInstallTraResp", Namespace = NamespaceConstant.Core)]
-    [DataContract(Name = "getInstallTraResp", Namespace = NamespaceConstant.Core)]
+    [XmlRoot("getInstallTraReq", Namespace = NamespaceConstant.Core)]
+    [DataContract(Name = "getInstallTraReq", Namespace = NamespaceConstant.Core)]
     public class GetInstallTraRequest : AuthenticatedRequest
     {
         [DataMember(Name = "customerCode")]
