@@ -15,6 +15,7 @@ namespace EFaturaContracts.Native
     {
         public CK_VERSION CryptokiVersion;
         public byte[] ManufacturerId;
+        public uint Flags;
         public byte[] LibraryDescription;
         public CK_VERSION LibraryVersion;
     }

@@ -55,13 +55,14 @@ namespace EFaturaContracts.Pkcs
 
         /// <summary>
         /// The native CK_INFO fields are converted once, here. The getters only return these
-        /// strings, so the object shows the library as it was when it was built. Only this assembly
+        /// values, so the object shows the library as it was when it was built. Only this assembly
         /// can create it.
         /// </summary>
         internal LibraryInfo(CK_INFO ck_info)
         {
             _cryptokiVersion = ConvertUtils.CkVersionToString(ck_info.CryptokiVersion);
             _manufacturerId = ConvertUtils.BytesToUtf8String(ck_info.ManufacturerId, true);
+            _flags = ck_info.Flags;
             _libraryDescription = ConvertUtils.BytesToUtf8String(ck_info.LibraryDescription, true);
             _libraryVersion = ConvertUtils.CkVersionToString(ck_info.LibraryVersion);
         }

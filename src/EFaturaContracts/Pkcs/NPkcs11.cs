@@ -44,6 +44,7 @@ namespace EFaturaContracts.Pkcs
             {
                 CryptokiVersion = ToCkVersion(info.CryptokiVersion),
                 ManufacturerId = System.Text.Encoding.UTF8.GetBytes(info.ManufacturerId),
+                Flags = (uint)info.Flags,
                 LibraryDescription = System.Text.Encoding.UTF8.GetBytes(info.LibraryDescription),
                 LibraryVersion = ToCkVersion(info.LibraryVersion)
             });
