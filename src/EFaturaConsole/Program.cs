@@ -5,7 +5,6 @@ using EFaturaContracts;
 using EFaturaContracts.Result;
 
 using Dorlevel.Framework.Service.Client;
-using Dorlevel.Framework.Service.HostBase.Client;
 using Dorlevel.Framework.SsoService.SsoContracts.Interfaces;
 using Dorlevel.Framework.SsoService.SsoContracts.Response;
 

@@ -4,8 +4,6 @@ using System.ServiceModel;
 using System.Xml;
 using Microsoft.Win32;
 using Dorlevel.Framework.Service.Client;
-using Dorlevel.Framework.Service.HostBase.Client;
-using Dorlevel.Framework.Service.Utils;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.SsoService.SsoContracts;
 using Dorlevel.Framework.SsoService.SsoContracts.Enums;
@@ -104,7 +102,7 @@ public class SsoClientv1 : NWcfClientConnectBase<ISsoServiceImpl, SsoClientv1>
     /// </summary>
     protected override ISsoServiceImpl CreateChannel(string addr, TimeSpan? operationTimeout)
     {
-        var proxy =
+        var binding =
             new NetTcpBinding(WcfSecurityMode())
             {
                 ReceiveTimeout = TimeSpan.MaxValue,
@@ -121,9 +119,9 @@ public class SsoClientv1 : NWcfClientConnectBase<ISsoServiceImpl, SsoClientv1>
             MaxDepth = Int32.MaxValue,
             MaxNameTableCharCount = Int32.MaxValue
         };
-        proxy.GetType().GetProperty("ReaderQuotas")!.SetValue(proxy, quotas, null);
+        binding.ReaderQuotas = quotas;
 
-        var factory = new ChannelFactory<ISsoServiceImpl>(proxy,
+        var factory = new ChannelFactory<ISsoServiceImpl>(binding,
             new EndpointAddress(addr));
 
         var proxyInstance = factory.CreateChannel();

@@ -24,7 +24,7 @@ namespace EFaturaConsole
     {
         public static void RenderMeOld(string xmlPath, string xsltPath)
         {
-            string path3 = null;
+            string tempXslPath = null;
             try
             {
                 string xsl = File.ReadAllText(xsltPath, Encoding.UTF8);
@@ -106,7 +106,7 @@ namespace EFaturaConsole
                 // These are the "n1:Invoice" occurrences not already preceded by "//". An
                 // occurrence inside "//n1:Invoice" starts two characters after that match's index,
                 // so it is skipped. Matching ignores case, so "N1:invoice" is treated the same.
-                List<int> numberOfAlg = matchesN1.Cast<Match>().
+                List<int> unslashedIndexes = matchesN1.Cast<Match>().
                     Where(match2 => !slashArray.Contains(match2.Index - 2)).
                     Select(match2 => match2.Index).ToList();
 
@@ -114,11 +114,9 @@ namespace EFaturaConsole
                 // two characters right, so the running offset is added. For matches at 10 and 30,
                 // inserts go at 10 and 32.
                 int increase = 0;
-                int indeks;
-                foreach (var alg in numberOfAlg)
+                foreach (var index in unslashedIndexes)
                 {
-                    indeks = alg;
-                    xsl = xsl.Insert(indeks + increase, "//");
+                    xsl = xsl.Insert(index + increase, "//");
                     increase += 2;
                 }
                 // The offset is reset because the removal pass below shifts text the other way.
@@ -131,10 +129,9 @@ namespace EFaturaConsole
                 // positions down by one: runs at 40 and 90 are trimmed at 40 and 89.
                 MatchCollection matchesLastSlash = Regex.Matches(xsl, "///n1:Invoice", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                 var lastSlashArray = matchesLastSlash.Cast<Match>().Select(match1 => match1.Index).ToList();
-                foreach (var lrt in lastSlashArray)
+                foreach (var index in lastSlashArray)
                 {
-                    indeks = lrt;
-                    xsl = xsl.Remove(indeks - increase, 1);
+                    xsl = xsl.Remove(index - increase, 1);
                     increase++;
                 }
                 #endregion
@@ -143,11 +140,11 @@ namespace EFaturaConsole
                 // The repaired stylesheet is written to a temp file and used as the base URI.
                 // Relative includes and imports therefore resolve against the temp folder, not the
                 // folder of the original stylesheet.
-                path3 = GetTempFileName();
-                File.WriteAllText(path3, xsl, Encoding.UTF8);
+                tempXslPath = GetTempFileName();
+                File.WriteAllText(tempXslPath, xsl, Encoding.UTF8);
 
                 XsltCompileOptions compileOptions = new XsltCompileOptions
-                { BaseUri = new Uri(path3) };
+                { BaseUri = new Uri(tempXslPath) };
 
                 SystemXsltProcessor processor = new SystemXsltProcessor();
 
@@ -156,7 +153,7 @@ namespace EFaturaConsole
                 // or file is fetched while reading it.
                 settings.XmlResolver = null;
                 settings.DtdProcessing = DtdProcessing.Parse;
-                using (StreamReader sr = new StreamReader(path3, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(tempXslPath, Encoding.UTF8))
                 using (XmlReader xreader = XmlReader.Create(sr, settings))
                 {
                     processor.Compile(xreader, compileOptions);
@@ -165,7 +162,7 @@ namespace EFaturaConsole
                 IXPathNavigable xslt = null;
                 // The first reader was consumed by Compile, so the file is opened again to build
                 // the read-only node tree that XslCompiledTransform loads.
-                using (StreamReader sr = new StreamReader(path3, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(tempXslPath, Encoding.UTF8))
                 using (XmlReader xreader = XmlReader.Create(sr, settings))
                 {
                     xslt = processor.ItemFactory.CreateNodeReadOnly(xreader);
@@ -212,7 +209,7 @@ namespace EFaturaConsole
             }
             finally
             {
-                if (path3 != null) File.Delete(path3);
+                if (tempXslPath != null) File.Delete(tempXslPath);
             }
         }
 
@@ -275,35 +272,35 @@ namespace EFaturaConsole
 
             MatchCollection matchesN1 = Regex.Matches(xsl, "n1:Invoice", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-            List<int> numberOfAlg = matchesN1.Cast<Match>().Where(match2 => !slashArray.Contains(match2.Index - 2)).Select(match2 => match2.Index).ToList();
+            List<int> unslashedIndexes = matchesN1.Cast<Match>().Where(match2 => !slashArray.Contains(match2.Index - 2)).Select(match2 => match2.Index).ToList();
 
             int increase = 0;
-            foreach (var alg in numberOfAlg)
+            foreach (var index in unslashedIndexes)
             {
-                xsl = xsl.Insert(alg + increase, "//");
+                xsl = xsl.Insert(index + increase, "//");
                 increase += 2;
             }
             #endregion
 
-            string path3 = GetTempFileName();
-            File.WriteAllText(path3, xsl, Encoding.UTF8);
+            string tempXslPath = GetTempFileName();
+            File.WriteAllText(tempXslPath, xsl, Encoding.UTF8);
 
             XsltCompileOptions compileOptions = new XsltCompileOptions
-            { BaseUri = new Uri(path3) };
+            { BaseUri = new Uri(tempXslPath) };
 
             SystemXsltProcessor processor = new SystemXsltProcessor();
 
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.XmlResolver = null;
             settings.DtdProcessing = DtdProcessing.Parse;
-            using (StreamReader sr = new StreamReader(path3, Encoding.UTF8))
+            using (StreamReader sr = new StreamReader(tempXslPath, Encoding.UTF8))
             using (XmlReader xreader = XmlReader.Create(sr, settings))
             {
                 processor.Compile(xreader, compileOptions);
             }
 
             IXPathNavigable xslt = null;
-            using (StreamReader sr = new StreamReader(path3, Encoding.UTF8))
+            using (StreamReader sr = new StreamReader(tempXslPath, Encoding.UTF8))
             using (XmlReader xreader = XmlReader.Create(sr, settings))
             {
                 xslt = processor.ItemFactory.CreateNodeReadOnly(xreader);
@@ -326,7 +323,7 @@ namespace EFaturaConsole
                 transform.Transform(xml, new XsltArgumentList(), writer);
             }
             string finalHtml = File.ReadAllText(temp, Encoding.UTF8);
-            File.Delete(path3);
+            File.Delete(tempXslPath);
             File.Delete(temp);
 
             finalHtml = Regex.Replace(
@@ -343,7 +340,7 @@ namespace EFaturaConsole
         /// </summary>
         public static void Render(string xmlPath, string xsltPath)
         {
-            string s;
+            string tempXslPath;
             using (StreamReader sr = new StreamReader(xsltPath))
             {
                 var xsl = sr.ReadToEnd();
@@ -371,11 +368,11 @@ namespace EFaturaConsole
                   "charset=\"UTF-8\"",
                    string.Empty, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                s = GetTempFileName();
+                tempXslPath = GetTempFileName();
 
                 // The default StreamWriter encoding is UTF-8, which matches how the file is read
                 // back below.
-                using (StreamWriter sw = new StreamWriter(s))
+                using (StreamWriter sw = new StreamWriter(tempXslPath))
                 {
                     sw.Write(xslEdge);
                 }
@@ -400,12 +397,12 @@ namespace EFaturaConsole
                     //for safe parsing
                     settings.XmlResolver = null;
                     settings.DtdProcessing = DtdProcessing.Parse;
-                    using (var sr = new StreamReader(s, Encoding.UTF8))
+                    using (var sr = new StreamReader(tempXslPath, Encoding.UTF8))
                     using (var xreader = XmlReader.Create(sr, settings))
                     {
                         transform.Load(xreader, XsltSettings.Default, null);
                     }
-                    File.Delete(s);
+                    File.Delete(tempXslPath);
 
                     // The transform writes text through an XmlTextWriter, which keeps
                     // disable-output-escaping output as markup and escapes all other text, and that
@@ -427,15 +424,15 @@ namespace EFaturaConsole
                     }
                     catch (Exception ex) when (ex is InvalidOperationException || ex is XmlException)
                     {
-                        string path2 = GetTempFileName();
+                        string tempHtmlPath = GetTempFileName();
                         using (XmlReader xmlReader = new XmlTextReader(new StreamReader(xmlPath, Encoding.UTF8)) { XmlResolver = null })
-                        using (XmlWriter xmlWriter = new XmlTextWriter(path2, Encoding.UTF8))
+                        using (XmlWriter xmlWriter = new XmlTextWriter(tempHtmlPath, Encoding.UTF8))
                         {
                             transform.Transform(xmlReader, xmlWriter); // run on source 
                         }
 
-                        var sb = new StringBuilder(File.ReadAllText(path2, Encoding.UTF8));
-                        File.Delete(path2);
+                        var sb = new StringBuilder(File.ReadAllText(tempHtmlPath, Encoding.UTF8));
+                        File.Delete(tempHtmlPath);
                         Console.WriteLine(Convert.ToBase64String(Encoding.UTF8.GetBytes(sb.ToString())));
                         return;
                     }
