@@ -108,15 +108,13 @@ namespace EFaturaContracts
 
             foreach (ObjectHandle objectHandle in objectHandles)
             {
-                ObjectHandle objHandle = new ObjectHandle(objectHandle.ObjectId);
-
                 List<CKA> attributeTypes = new List<CKA>();
                 // The order of these attribute types fixes the indexes used below: [0] is the DER
                 // value and [1] is the label.
                 attributeTypes.Add(CKA.CKA_VALUE);
                 attributeTypes.Add(CKA.CKA_LABEL);
 
-                List<ObjectAttribute> objectAttributes = session.GetAttributeValue(objHandle, attributeTypes);
+                List<ObjectAttribute> objectAttributes = session.GetAttributeValue(objectHandle, attributeTypes);
 
                 if (objectAttributes != null)
                 {
@@ -163,8 +161,6 @@ namespace EFaturaContracts
             List<ObjectHandle> objectHandles = session.FindAllObjects(attributes);
             foreach (ObjectHandle objectHandle in objectHandles)
             {
-                ObjectHandle objHandle = new ObjectHandle(objectHandle.ObjectId);
-
                 List<CKA> attributeTypes = new List<CKA>();
                 // The indexes below depend on this order: [0] is the modulus, [1] the public
                 // exponent, [2] the label.
@@ -172,7 +168,7 @@ namespace EFaturaContracts
                 attributeTypes.Add(CKA.CKA_PUBLIC_EXPONENT);
                 attributeTypes.Add(CKA.CKA_LABEL);
 
-                List<ObjectAttribute> objectAttributes = session.GetAttributeValue(objHandle, attributeTypes);
+                List<ObjectAttribute> objectAttributes = session.GetAttributeValue(objectHandle, attributeTypes);
 
                 if (objectAttributes != null)
                 {
@@ -208,26 +204,24 @@ namespace EFaturaContracts
             List<ObjectHandle> objectHandles = session.FindAllObjects(attributes);
             foreach (ObjectHandle objectHandle in objectHandles)
             {
-                ObjectHandle objHandle = new ObjectHandle(objectHandle.ObjectId);
-
                 List<CKA> attributeTypes = new List<CKA>();
                 attributeTypes.Add(CKA.CKA_MODULUS);
                 attributeTypes.Add(CKA.CKA_PUBLIC_EXPONENT);
                 attributeTypes.Add(CKA.CKA_LABEL);
 
-                List<ObjectAttribute> objectAttributes = session.GetAttributeValue(objHandle, attributeTypes);
+                List<ObjectAttribute> objectAttributes = session.GetAttributeValue(objectHandle, attributeTypes);
 
                 if (objectAttributes != null)
                 {
-                    NPublicKey itemPrivateKey = new NPublicKey();
-                    itemPrivateKey.HandleId = (int)objectHandle.ObjectId;
-                    itemPrivateKey.Label = objectAttributes[2].GetValueAsString().Trim("\0".ToCharArray());
-                    itemPrivateKey.RsaParameters = new RSAParameters
+                    NPublicKey itemPublicKey = new NPublicKey();
+                    itemPublicKey.HandleId = (int)objectHandle.ObjectId;
+                    itemPublicKey.Label = objectAttributes[2].GetValueAsString().Trim("\0".ToCharArray());
+                    itemPublicKey.RsaParameters = new RSAParameters
                     {
                         Modulus = objectAttributes[0].GetValueAsByteArray(),
                         Exponent = objectAttributes[1].GetValueAsByteArray()
                     };
-                    SignerPublicKeys.Add(itemPrivateKey);
+                    SignerPublicKeys.Add(itemPublicKey);
                 }
             }
         }
@@ -238,7 +232,7 @@ namespace EFaturaContracts
         public void FindCertificates(Session session, int certHandle)
         {
             List<ObjectAttribute> attributes = new List<ObjectAttribute>();
-            attributes.Add(new ObjectAttribute((uint)CKA.CKA_VALUE, (uint)certHandle));
+            attributes.Add(new ObjectAttribute(CKA.CKA_VALUE, (uint)certHandle));
 
             List<ObjectHandle> objectHandles = session.FindAllObjects(attributes);
 
@@ -315,15 +309,15 @@ namespace EFaturaContracts
 
             // A null result leaves SignerPublicKeys empty.
             if (objectAttributes == null) return;
-            NPublicKey itemPrivateKey = new NPublicKey();
-            itemPrivateKey.HandleId = (int)objHandle.ObjectId;
-            itemPrivateKey.Label = objectAttributes[2].GetValueAsString().Trim("\0".ToCharArray());
-            itemPrivateKey.RsaParameters = new RSAParameters
+            NPublicKey itemPublicKey = new NPublicKey();
+            itemPublicKey.HandleId = (int)objHandle.ObjectId;
+            itemPublicKey.Label = objectAttributes[2].GetValueAsString().Trim("\0".ToCharArray());
+            itemPublicKey.RsaParameters = new RSAParameters
             {
                 Modulus = objectAttributes[0].GetValueAsByteArray(),
                 Exponent = objectAttributes[1].GetValueAsByteArray()
             };
-            SignerPublicKeys.Add(itemPrivateKey);
+            SignerPublicKeys.Add(itemPublicKey);
 
         }
 
