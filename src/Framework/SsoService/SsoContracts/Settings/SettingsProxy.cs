@@ -27,20 +27,20 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
 
         public static T Settings
         {
-            get { return SettingsProxy<T>._settings; }
-            private set { SettingsProxy<T>._settings = value; }
+            get { return _settings; }
+            private set { _settings = value; }
         }
 
         public static GlobalSettingsDTO GlobalSettings
         {
-            get { return SettingsProxy<T>._globalSettings; }
-            private set { SettingsProxy<T>._globalSettings = value; }
+            get { return _globalSettings; }
+            private set { _globalSettings = value; }
         }
 
         public static bool IsConfigured
         {
-            get { return SettingsProxy<T>._isConfigured; }
-            private set { SettingsProxy<T>._isConfigured = value; }
+            get { return _isConfigured; }
+            private set { _isConfigured = value; }
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
             GlobalSettings = new GlobalSettingsDTO();
             // T needs a public parameterless constructor, otherwise Activator.CreateInstance
             // throws before anything is fetched.
-            Settings = (T)(Activator.CreateInstance(typeof(T)));
+            Settings = (T)Activator.CreateInstance(typeof(T));
             GetMySettings();
 
             // Set only after the first fetch, so if GetMySettings throws, Configure can be called
@@ -66,7 +66,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
             //start timer
             _timer =
                 new System.Threading.Timer(
-                    new System.Threading.TimerCallback(SettingsProxy<T>.RefreshAppSettings),
+                    RefreshAppSettings,
                     null, 0, refreshInterval * 1000 * 60);
         }
 
@@ -90,8 +90,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
         {
             // Reads straight from the service and leaves the cached Settings and GlobalSettings
             // unchanged.
-            GetAppSettingsResponse response = SettingsClient.Instance().GetAppSettings(appId, subAppId, key);
-            return response;
+            return SettingsClient.Instance().GetAppSettings(appId, subAppId, key);
         }
 
         private static void RefreshAppSettings(object o)
