@@ -12,17 +12,17 @@ namespace Dorlevel.Infrastructure.Contracts.Serialization
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
             Type type = objectType;
-            bool flag = false;
+            bool isNullable = false;
             // Only a Nullable<DateTime> target may take JSON null. A plain DateTime target throws
             // below.
             if (objectType.IsValueType && objectType.IsGenericType && (objectType.GetGenericTypeDefinition() == typeof(Nullable<>)))
             {
                 type = Nullable.GetUnderlyingType(objectType);
-                flag = true;
+                isNullable = true;
             }
             if (reader.TokenType == JsonToken.Null)
             {
-                if (!flag)
+                if (!isNullable)
                 {
                     throw new Exception("Cannot convert null value to " + objectType.ToString());
                 }
@@ -59,6 +59,6 @@ namespace Dorlevel.Infrastructure.Contracts.Serialization
             writer.WriteValue(s);
         }
 
-        private static long milliseconds = new DateTime(0x7b2, 1, 1).Ticks / 0x2710L;
+        private static long milliseconds = new DateTime(1970, 1, 1).Ticks / TimeSpan.TicksPerMillisecond;
     }
 }
